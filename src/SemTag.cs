@@ -1,0 +1,159 @@
+using System;
+using System.Collections;
+using System.IO;
+using CYREZO.Utility;
+using Connet;
+namespace CYREZO.SemTag
+{	
+	/// <summary>
+	/// Splits the text into phrase tokens, looks up candidate concept nodes for each phrase, then
+	/// resolves tokens whose candidates span several following phrases.
+	/// </summary>
+	public class TokenStream
+	{
+		private int _index;
+		private Domain _domain=null;
+		public ArrayList tokens = new ArrayList();
+		private string _result=null;
+
+		public TokenStream(Domain dm,TextReader reader)
+		{
+			index = 0;
+			_domain = dm;
+			tag(dm ,reader);
+		}
+
+		public string result
+		{
+			get{return _result;}
+		}
+		public int index
+		{
+			get{return _index;}
+			set{_index = value;}
+		}
+		
+		private void tag(Domain dm,TextReader reader)
+		{
+			string _Content = reader.ReadToEnd();
+			string _Par=_Content;
+			Token token;
+			TextSegmenter _seg= new TextSegmenter(dm);
+			_seg.Segment(_Content);
+			for(int i=0;i<_seg.arr_string.Count;i++)
+			{
+				string con=_seg.arr_string[i].ToString();
+				PublicModel info= new PublicModel();
+				ArrayList node = new ArrayList();
+				node =info.FindKnowNodes(con);
+				token=new Token(con,false,node);
+				tokens.Add(token);
+			}
+			amend();
+		}
+
+		private void amend()
+		{
+			while(index<tokens.Count)
+			{
+				Token token = Next();
+				// Next advanced index, so this steps back to keep index on the current token while
+				// the matching loops below read ahead.
+				index--;
+				// A phrase with no candidate nodes stops the whole pass, leaving every later token
+				// unresolved.
+				if (token.isempty()) break;
+				if (!token.ismore())
+				{
+					// A single candidate named exactly as the phrase ends the whole pass, not just
+					// this token.
+					if(token.samename()) return;
+					string LongestCon = token.Concept;
+					string LongestName = token.getname(0);
+					string tempCon =LongestCon;
+					int temp_index =index;
+					// Concatenates following phrases until the joined text is at least as long as
+					// the candidate name, e.g. "ab"+"cd" for a four-character name.
+					while((tempCon.Length < LongestName.Length)&&(index<tokens.Count))
+					{
+						tempCon +=Next().Concept;
+					}
+					// On a full match the first token and all consumed followers share one node
+					// list, and index moves past them.
+					if (LongestName.Equals(tempCon))
+					{
+						int i = temp_index;
+						temp_index = index;
+						index = i;
+						ArrayList node = token.NodeSerial;
+						for(int j= index;j<temp_index;j++)
+						{
+							Next().NodeSerial = node ;
+						}
+					}
+					else
+					{
+						index = temp_index;
+						// On a mismatch the lone candidate is dropped and index is unchanged, so
+						// the next iteration sees an empty token and the loop stops.
+						token.NodeSerial.RemoveAt(0);
+					}
+				}
+				else
+				{
+					// Longest names first, so the first match found is the longest concept
+					// covering the following phrases.
+					token.sort();
+					string LongestCon = token.Concept;
+					string tempCon =LongestCon;
+					int temp_index =index;
+					while(token.NodeSerial.Count != 0 )
+					{
+						string LongestName = token.getname(0);
+						while((tempCon.Length < LongestName.Length)&&(index<tokens.Count))
+						{
+							tempCon +=Next().Concept;
+						}
+						if (LongestName.Equals(tempCon))
+						{
+							int i = temp_index;
+							temp_index = index;
+							index = i;
+							// Keeps only the matched candidate before sharing the list.
+							for(int j=token.NodeSerial.Count-1;j>=1;j--)
+							{
+								token.NodeSerial.RemoveAt(j);
+							}
+							ArrayList node = token.NodeSerial;
+							for(int j= index;j<temp_index;j++)
+							{
+								Next().NodeSerial = node ;
+							}
+							break;
+						}
+						else
+						{
+							index = temp_index;
+							token.NodeSerial.RemoveAt(0);
+						}
+					}
+								
+				}
+			}
+		}
+
+		public Token Next()
+		{
+			if (index<tokens.Count)
+			{
+				return ((Token)tokens[index++]);
+			}
+			return null;
+		}
+	}
+
+	public abstract class Analyzer
+	{
+		public abstract TokenStream TokenStream(Domain dm,TextReader reader);
+	}
+}
