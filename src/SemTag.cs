@@ -50,6 +50,10 @@ namespace CYREZO.SemTag
 				tokens.Add(token);
 			}
 			amend();
+			for(int i=0;i<tokens.Count;i++)
+			{
+				_result+=((Token)tokens[i]).show();
+			}
 		}
 
 		private void amend()
