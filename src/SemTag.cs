@@ -50,6 +50,7 @@ namespace CYREZO.SemTag
 				tokens.Add(token);
 			}
 			amend();
+			index = 0;
 			for(int i=0;i<tokens.Count;i++)
 			{
 				_result+=((Token)tokens[i]).show();
@@ -61,17 +62,12 @@ namespace CYREZO.SemTag
 			while(index<tokens.Count)
 			{
 				Token token = Next();
-				// Next advanced index, so this steps back to keep index on the current token while
-				// the matching loops below read ahead.
-				index--;
-				// A phrase with no candidate nodes stops the whole pass, leaving every later token
-				// unresolved.
-				if (token.isempty()) break;
+				// A phrase with no candidate nodes is passed over.
+				if (token.isempty()) continue;
 				if (!token.ismore())
 				{
-					// A single candidate named exactly as the phrase ends the whole pass, not just
-					// this token.
-					if(token.samename()) return;
+					// A single candidate named exactly as the phrase resolves this token.
+					if(token.samename()) continue;
 					string LongestCon = token.Concept;
 					string LongestName = token.getname(0);
 					string tempCon =LongestCon;
@@ -98,8 +94,8 @@ namespace CYREZO.SemTag
 					else
 					{
 						index = temp_index;
-						// On a mismatch the lone candidate is dropped and index is unchanged, so
-						// the next iteration sees an empty token and the loop stops.
+						// On a mismatch the lone candidate is dropped and index goes back to the
+						// phrase after this one.
 						token.NodeSerial.RemoveAt(0);
 					}
 				}
@@ -109,10 +105,10 @@ namespace CYREZO.SemTag
 					// covering the following phrases.
 					token.sort();
 					string LongestCon = token.Concept;
-					string tempCon =LongestCon;
 					int temp_index =index;
 					while(token.NodeSerial.Count != 0 )
 					{
+						string tempCon =LongestCon;
 						string LongestName = token.getname(0);
 						while((tempCon.Length < LongestName.Length)&&(index<tokens.Count))
 						{

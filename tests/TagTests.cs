@@ -33,6 +33,32 @@ public class TagTests
 			+ "{\r\n  Concept Name is:技术;\r\n  NodeSerial are:技术[technology] ;  \r\n }\r\n",ts.result);
 	}
 
+	[Theory]
+	[InlineData("计算机 网络 是 信息 技术。","计算机=计算机网络[computer network];网络=计算机网络[computer network];是=;信息=信息技术[information technology];技术=信息技术[information technology];")]
+	[InlineData("数据 库 是 网络。","数据=数据库[database];库=数据库[database];是=;网络=网络[network];")]
+	[InlineData("计算机 是 信息。","计算机=计算机[computer];是=;信息=信息[information];")]
+	[InlineData("数据 网络","数据=;网络=网络[network];")]
+	[InlineData("网络 信息 技术","网络=网络[network];信息=信息技术[information technology];技术=信息技术[information technology];")]
+	public void AmendResolvesConceptsSpanningTheFollowingPhrases(string text,string expected)
+	{
+		Assert.Equal(expected,Nodes(Tag(text)));
+	}
+
+	[Fact]
+	public void FollowersShareTheNodeListAndNextWalksEveryToken()
+	{
+		TokenStream ts = Tag("计算机 网络 是 信息 技术。");
+		Assert.Same(((Token)ts.tokens[0]).NodeSerial,((Token)ts.tokens[1]).NodeSerial);
+		Assert.Same(((Token)ts.tokens[3]).NodeSerial,((Token)ts.tokens[4]).NodeSerial);
+		TokenStream lone = Tag("数据 库 是 网络。");
+		Assert.Same(((Token)lone.tokens[0]).NodeSerial,((Token)lone.tokens[1]).NodeSerial);
+		for(int i=0;i<ts.tokens.Count;i++)
+		{
+			Assert.Same(ts.tokens[i],ts.Next());
+		}
+		Assert.Null(ts.Next());
+	}
+
 	[Fact]
 	public void SegmentKeepsPhrasesNotPunctuationAndNeedsADomain()
 	{
