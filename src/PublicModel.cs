@@ -9,6 +9,8 @@ namespace CYREZO.Utility
 	/// </summary>
 	public class PublicModel
 	{
+		private static string[] _nodes = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(PublicModel).Assembly.Location),"KnowNodes.txt"));
+
 		public PublicModel()
 		{
 		}
@@ -19,8 +21,7 @@ namespace CYREZO.Utility
 		public ArrayList FindKnowNodes(string con)
 		{
 			ArrayList nodes = new ArrayList();
-			string path = Path.Combine(Path.GetDirectoryName(typeof(PublicModel).Assembly.Location),"KnowNodes.txt");
-			foreach(string node in File.ReadAllLines(path))
+			foreach(string node in _nodes)
 			{
 				string name = node.Remove(node.IndexOf('['));
 				if (name.StartsWith(con,StringComparison.Ordinal)) nodes.Add(node);
