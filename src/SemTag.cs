@@ -36,7 +36,6 @@ namespace CYREZO.SemTag
 		private void tag(Domain dm,TextReader reader)
 		{
 			string _Content = reader.ReadToEnd();
-			string _Par=_Content;
 			Token token;
 			TextSegmenter _seg= new TextSegmenter(dm);
 			_seg.Segment(_Content);
@@ -44,8 +43,7 @@ namespace CYREZO.SemTag
 			{
 				string con=_seg.arr_string[i].ToString();
 				PublicModel info= new PublicModel();
-				ArrayList node = new ArrayList();
-				node =info.FindKnowNodes(con);
+				ArrayList node =info.FindKnowNodes(con);
 				token=new Token(con,false,node);
 				tokens.Add(token);
 			}
