@@ -64,11 +64,9 @@ namespace CYREZO.SemTag
 	/// </summary>
 	public string getname(int i)
 	{
-		string  name = null;
 		string node = NodeSerial[i].ToString();
 		int index = node.IndexOf('[');
-		name = node.Remove(index,node.Length-index);
-		return name;
+		return node.Remove(index,node.Length-index);
 	}
 
 	/// <summary>
@@ -94,7 +92,7 @@ namespace CYREZO.SemTag
 		public string show()
 		{
 			string str =null;
-			if (Ispunctuation==true) return str;
+			if (Ispunctuation) return str;
 			str+="{\r\n  Concept Name is:";
 			str+=Concept;
 			str+=";\r\n  NodeSerial are:";
